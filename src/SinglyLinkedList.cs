@@ -44,9 +44,9 @@ class Singly
     }
 
     // Insert a node at First Position of SinglyLinklist
-    public void InsertFirst(int no,string ch)
+    public void InsertFirst(int no,string str)
     {
-        Node newn = new Node(no,ch);  
+        Node newn = new Node(no,str);  
         if(first == null)  // if Linklist is empty
         {
             first = newn;
@@ -59,9 +59,9 @@ class Singly
         iCount++;
     }
     // Insert a node at last Position of SinglyLinklist
-    public void InsertLast(int no,string ch)
+    public void InsertLast(int no,string str)
     {
-        Node newn = new Node(no,ch);
+        Node newn = new Node(no,str);
         Node temp;
         if(first == null)   // if Linklist is empty
         {
@@ -80,7 +80,7 @@ class Singly
 
     }
     // Insert a node  at perticular position of SinglyLinklist
-    public void InsertAtPos(int iPos,int iNo,string srr)
+    public void InsertAtPos(int iPos,int iNo,string str)
     {
         Node newn = null,temp;
         int i;
@@ -91,15 +91,15 @@ class Singly
         }
         if(iPos == 1)  //If Node is to be inserted at First place
         {
-            InsertFirst(iNo,srr);
+            InsertFirst(iNo,str);
         }
         else if(iPos == iCount+1)  // If Node is to be inserted at last position
         {
-            InsertLast(iNo,srr);
+            InsertLast(iNo,str);
         }
         else
         {
-            newn = new Node(iNo,srr);
+            newn = new Node(iNo,str);
             temp = first;
             for(i=1;i<iPos-1;i++)
             {
